@@ -42,6 +42,10 @@ namespace fe
 				while (lp)
 				{
 					string s = Console.ReadLine();
+					if (s == null)
+					{
+						Environment.Exit(0);
+					}
 					fe.bare.status q = t.validate(s, vldationfdbckfunc);
 					if (q == fe.bare.status.QUIT)
 					{
