@@ -15,12 +15,12 @@ namespace fe
 	// Checks each line of a session: brackets opened on one line may be closed on a later one.
 	class feslreployer : IDisposable
 	{
-		public delegate void vldationfdbckfunc(string r, uint s);
+		public delegate void validationfeedbackfunc(string r, uint s);
 		
 		// The brackets still open in the session, innermost last.
 		private string o = "";
 		
-		public bare.status validate(string s, vldationfdbckfunc ovf)
+		public bare.status validate(string s, validationfeedbackfunc ovf)
 		{
 			if (s == "QUIT")
 			{

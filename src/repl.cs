@@ -13,7 +13,7 @@ namespace fe
 			}
 		}
 		
-		private static void vldationfdbckfunc(string r, uint s)
+		private static void validationfeedbackfunc(string r, uint s)
 		{
 			Console.Write(string.Format("{0}\n", r));
 			
@@ -46,7 +46,7 @@ namespace fe
 					{
 						Environment.Exit(0);
 					}
-					fe.bare.status q = t.validate(s, vldationfdbckfunc);
+					fe.bare.status q = t.validate(s, validationfeedbackfunc);
 					if (q == fe.bare.status.QUIT)
 					{
 						lp = false;
