@@ -9,7 +9,7 @@ namespace fe
 			// Each QUIT ends a session, and looping opens a fresh one.
 			while (true)
 			{
-				rm();
+				session();
 			}
 		}
 		
@@ -32,7 +32,7 @@ namespace fe
             Console.ResetColor();
 		}
 
-		private static void rm()
+		private static void session()
 		{
 			Console.ForegroundColor = ConsoleColor.Cyan;
 			Console.Write("> "); Console.ResetColor();
