@@ -46,8 +46,7 @@ namespace fe
 					{
 						Environment.Exit(0);
 					}
-					fe.bare.status q = t.validate(s, validationfeedbackfunc);
-					if (q == fe.bare.status.QUIT)
+					if (t.validate(s, validationfeedbackfunc) == bare.status.QUIT)
 					{
 						lp = false;
 					}
